@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 
@@ -371,6 +372,13 @@ namespace LPTPortINPOUT {
         #endregion
 
         #region  Read/Write parallel ports 
+
+        // The two entry points of the parallel port driver inpout32.dll.
+        [DllImport("inpout32.dll", EntryPoint = "Inp32")]
+        private static extern short Inp(int address);
+
+        [DllImport("inpout32.dll", EntryPoint = "Out32")]
+        private static extern void Out(int address, int value);
 
         /// <summary>
         /// Conversion.Val parses the "&amp;H" prefix as hex, so "&amp;H379" becomes 889. The
