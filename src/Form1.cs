@@ -65,6 +65,9 @@ namespace LPTPortINPOUT
 			{
 				if ((components != null))
 				{
+					// Under Mono, a tray icon that is still shown when it is disposed keeps the
+					// program from exiting.
+					NotifyIcon1.Visible = false;
 					components.Dispose();
 				}
 			}
