@@ -10,7 +10,14 @@ namespace LPTPortINPOUT {
 
         #region  Code 
 
+        // Mono raises Load again whenever ShowInTaskbar recreates the window handle, where
+        // Windows raises it once per form; this flag lets its work run only the first time.
+        private bool bLoaded;
+
         private void Form1_Load(object sender, EventArgs e) {
+            if (bLoaded) return;
+            bLoaded = true;
+
             //Load settings from file
             FileInfo fi = new FileInfo("LPT-reload.ini");  // determine if *.ini file exists
             if (fi.Exists)  // if it exists then go with LoadINI
