@@ -47,7 +47,9 @@ namespace LPTPortINPOUT {
                 // gets scanned with empty entries.
                 tmrLPT.Enabled = true;
                 WindowState = FormWindowState.Minimized;
-                ShowInTaskbar = false;
+                // Under Mono, a handle recreated inside Load waits for a window that a minimized
+                // form never shows, so ShowInTaskbar changes once Load has returned.
+                BeginInvoke(new MethodInvoker(delegate { ShowInTaskbar = false; }));
             }
 
             //fill hashtable with pictures
