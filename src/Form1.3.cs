@@ -249,6 +249,9 @@ namespace LPTPortINPOUT {
                 ckbStartActive.Checked = true;
 
             r.Close();
+
+            // show the restored activation of the port the selector shows
+            dudPort1_SelectedItemChanged(dudPort, EventArgs.Empty);
         }
         /// <summary>
         /// Entries go into indexes 1 to 40, one for each of 5 columns times 8 rows, and index 0
