@@ -60,7 +60,7 @@ namespace LPTPortINPOUT {
 
         }
         /// <summary>
-        /// Mappings are saved only for ports that are active at close.
+        /// Mappings are saved only for ports that are active at close and have one loaded.
         /// </summary>
         private void Form1_Closing(object sender, System.ComponentModel.CancelEventArgs e) {
             //save settings to ini file
@@ -349,8 +349,8 @@ namespace LPTPortINPOUT {
         private void SaveINI1() {
             short i;
 
-            StreamWriter w = new StreamWriter("LPT1output.ini");
             if (aLPT1Filled) {
+                StreamWriter w = new StreamWriter("LPT1output.ini");
                 for (i = 1; i <= 40; i++) {
                     w.WriteLine(aLPT1[i]);
                 }
@@ -360,8 +360,8 @@ namespace LPTPortINPOUT {
         private void SaveINI2() {
             short i;
 
-            StreamWriter w = new StreamWriter("LPT2output.ini");
             if (aLPT2Filled) {
+                StreamWriter w = new StreamWriter("LPT2output.ini");
                 for (i = 1; i <= 40; i++) {
                     w.WriteLine(aLPT2[i]);
                 }
@@ -372,8 +372,8 @@ namespace LPTPortINPOUT {
         private void SaveINI3() {
             short i;
 
-            StreamWriter w = new StreamWriter("LPT3output.ini");
             if (aLPT3Filled) {
+                StreamWriter w = new StreamWriter("LPT3output.ini");
                 for (i = 1; i <= 40; i++) {
                     w.WriteLine(aLPT3[i]);
                 }

@@ -336,9 +336,12 @@ namespace LPTPortINPOUT.Tests
 			form.btnEdit.PerformClick();
 			form.ckbTest.Checked = false;
 			form.ckbStartActive.Checked = true;
+			// LPT2 turns active with its mapping never loaded: its file must stay as it is
+			form.dudPort.SelectedIndex = 1;
+			form.ckbActive.Checked = true;
 			form.Close();
 
-			Assert.Equal(new[] { "// Payload Editor Configuration File", "1", "0", "1", "0", "1" }, File.ReadAllLines("LPT-reload.ini"));
+			Assert.Equal(new[] { "// Payload Editor Configuration File", "1", "1", "1", "0", "1" }, File.ReadAllLines("LPT-reload.ini"));
 			Assert.Equal("Snew", File.ReadAllLines("LPT1output.ini")[0]);
 			Assert.Equal("Pkept", File.ReadAllLines("LPT2output.ini")[0]);
 			Assert.Equal("Stwo", File.ReadAllLines("LPT3output.ini")[1]);
