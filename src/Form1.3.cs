@@ -290,13 +290,13 @@ namespace LPTPortINPOUT {
         /// </summary>
         private void btnReload_Click(object eventSender, EventArgs eventArgs) {
             if (dudPort.SelectedIndex == 0) {
-                if (ckbActive.Checked)
+                if (ckbActive.Checked && new FileInfo("LPT1output.ini").Exists)
                     LoadINI1();
             } else if (dudPort.SelectedIndex == 1) {
-                    if (ckbActive.Checked)
+                    if (ckbActive.Checked && new FileInfo("LPT2output.ini").Exists)
                         LoadINI2();
             } else if (dudPort.SelectedIndex == 2) {
-                    if (ckbActive.Checked)
+                    if (ckbActive.Checked && new FileInfo("LPT3output.ini").Exists)
                         LoadINI3();
             }
         }

@@ -320,6 +320,11 @@ namespace LPTPortINPOUT.Tests
 			form.btnReload.PerformClick();
 			form.rbtLPT1.Checked = true;
 			Assert.Equal("Pnew", form.lsbInput.Items[0]);
+
+			// an active port without a mapping file has nothing to reload
+			form.dudPort.SelectedIndex = 1;
+			form.ckbActive.Checked = true;
+			form.btnReload.PerformClick();
 		}
 
 		[Fact]
