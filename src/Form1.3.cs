@@ -732,7 +732,7 @@ namespace LPTPortINPOUT {
                             lsbInput.Items.Clear();
                             int i;
                             for (i = 1; i <= 40; i++) {
-                                lsbInput.Items.Add(aLPT1[i]);
+                                lsbInput.Items.Add(aLPT1[i] ?? "");
                             }
                         }
                         break;
@@ -744,7 +744,7 @@ namespace LPTPortINPOUT {
                             lsbInput.Items.Clear();
                             int i;
                             for (i = 1; i <= 40; i++) {
-                                lsbInput.Items.Add(aLPT2[i]);
+                                lsbInput.Items.Add(aLPT2[i] ?? "");
                             }
                         }
                         break;
@@ -756,7 +756,7 @@ namespace LPTPortINPOUT {
                             lsbInput.Items.Clear();
                             int i;
                             for (i = 1; i <= 40; i++) {
-                                lsbInput.Items.Add(aLPT3[i]);
+                                lsbInput.Items.Add(aLPT3[i] ?? "");
                             }
                         }
                         break;

@@ -121,7 +121,7 @@ namespace LPTPortINPOUT.Tests
 			form.Close();
 
 			Settings("1", "0", "1", "1", "0");
-			Mapping(1, (1, "Pone"));
+			File.WriteAllLines("LPT1output.ini", new[] { "Pone" });  // shorter than 40 lines
 			Start();
 			Assert.True(form.ckbActive.Checked);
 			Assert.Equal(new[] { true, false, true }, new[] { form.rbtLPT1.Enabled, form.rbtLPT2.Enabled, form.rbtLPT3.Enabled });
