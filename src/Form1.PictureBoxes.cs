@@ -62,13 +62,9 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox148 != null)
-				{
-				}
 				// The field is replaced directly, and nothing has to be released from the previous
 				// box, because this property never subscribed it to anything.
 				_PictureBox148 = value;
-				if (_PictureBox148 != null) { }
 			}
 		}
 
@@ -100,11 +96,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox150 != null)
-				{
-				}
 				_PictureBox150 = value;
-				if (_PictureBox150 != null) { }
 			}
 		}
 
@@ -136,11 +128,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox152 != null)
-				{
-				}
 				_PictureBox152 = value;
-				if (_PictureBox152 != null) { }
 			}
 		}
 
@@ -172,11 +160,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox154 != null)
-				{
-				}
 				_PictureBox154 = value;
-				if (_PictureBox154 != null) { }
 			}
 		}
 
@@ -208,11 +192,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox156 != null)
-				{
-				}
 				_PictureBox156 = value;
-				if (_PictureBox156 != null) { }
 			}
 		}
 
@@ -244,11 +224,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox158 != null)
-				{
-				}
 				_PictureBox158 = value;
-				if (_PictureBox158 != null) { }
 			}
 		}
 
@@ -280,11 +256,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox160 != null)
-				{
-				}
 				_PictureBox160 = value;
-				if (_PictureBox160 != null) { }
 			}
 		}
 
@@ -311,11 +283,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox162 != null)
-				{
-				}
 				_PictureBox162 = value;
-				if (_PictureBox162 != null) { }
 			}
 		}
 
@@ -342,11 +310,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox164 != null)
-				{
-				}
 				_PictureBox164 = value;
-				if (_PictureBox164 != null) { }
 			}
 		}
 
@@ -370,11 +334,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox166 != null)
-				{
-				}
 				_PictureBox166 = value;
-				if (_PictureBox166 != null) { }
 			}
 		}
 
@@ -398,11 +358,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox168 != null)
-				{
-				}
 				_PictureBox168 = value;
-				if (_PictureBox168 != null) { }
 			}
 		}
 
@@ -426,11 +382,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox170 != null)
-				{
-				}
 				_PictureBox170 = value;
-				if (_PictureBox170 != null) { }
 			}
 		}
 
@@ -454,11 +406,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox172 != null)
-				{
-				}
 				_PictureBox172 = value;
-				if (_PictureBox172 != null) { }
 			}
 		}
 
@@ -482,11 +430,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox174 != null)
-				{
-				}
 				_PictureBox174 = value;
-				if (_PictureBox174 != null) { }
 			}
 		}
 
@@ -510,11 +454,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox176 != null)
-				{
-				}
 				_PictureBox176 = value;
-				if (_PictureBox176 != null) { }
 			}
 		}
 
@@ -538,11 +478,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox178 != null)
-				{
-				}
 				_PictureBox178 = value;
-				if (_PictureBox178 != null) { }
 			}
 		}
 
@@ -566,11 +502,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox180 != null)
-				{
-				}
 				_PictureBox180 = value;
-				if (_PictureBox180 != null) { }
 			}
 		}
 
@@ -581,11 +513,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox181 != null)
-				{
-				}
 				_PictureBox181 = value;
-				if (_PictureBox181 != null) { }
 			}
 		}
 
@@ -596,11 +524,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox182 != null)
-				{
-				}
 				_PictureBox182 = value;
-				if (_PictureBox182 != null) { }
 			}
 		}
 
@@ -611,11 +535,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox183 != null)
-				{
-				}
 				_PictureBox183 = value;
-				if (_PictureBox183 != null) { }
 			}
 		}
 
@@ -626,11 +546,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox184 != null)
-				{
-				}
 				_PictureBox184 = value;
-				if (_PictureBox184 != null) { }
 			}
 		}
 
@@ -641,11 +557,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox185 != null)
-				{
-				}
 				_PictureBox185 = value;
-				if (_PictureBox185 != null) { }
 			}
 		}
 
@@ -656,11 +568,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox186 != null)
-				{
-				}
 				_PictureBox186 = value;
-				if (_PictureBox186 != null) { }
 			}
 		}
 
@@ -671,11 +579,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox187 != null)
-				{
-				}
 				_PictureBox187 = value;
-				if (_PictureBox187 != null) { }
 			}
 		}
 
@@ -686,11 +590,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox188 != null)
-				{
-				}
 				_PictureBox188 = value;
-				if (_PictureBox188 != null) { }
 			}
 		}
 
@@ -701,11 +601,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox189 != null)
-				{
-				}
 				_PictureBox189 = value;
-				if (_PictureBox189 != null) { }
 			}
 		}
 
@@ -716,11 +612,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox190 != null)
-				{
-				}
 				_PictureBox190 = value;
-				if (_PictureBox190 != null) { }
 			}
 		}
 
@@ -731,11 +623,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox191 != null)
-				{
-				}
 				_PictureBox191 = value;
-				if (_PictureBox191 != null) { }
 			}
 		}
 
@@ -746,11 +634,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox192 != null)
-				{
-				}
 				_PictureBox192 = value;
-				if (_PictureBox192 != null) { }
 			}
 		}
 
@@ -761,11 +645,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox193 != null)
-				{
-				}
 				_PictureBox193 = value;
-				if (_PictureBox193 != null) { }
 			}
 		}
 
@@ -776,11 +656,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox194 != null)
-				{
-				}
 				_PictureBox194 = value;
-				if (_PictureBox194 != null) { }
 			}
 		}
 
@@ -791,11 +667,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox195 != null)
-				{
-				}
 				_PictureBox195 = value;
-				if (_PictureBox195 != null) { }
 			}
 		}
 
@@ -806,11 +678,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox196 != null)
-				{
-				}
 				_PictureBox196 = value;
-				if (_PictureBox196 != null) { }
 			}
 		}
 
@@ -821,11 +689,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox197 != null)
-				{
-				}
 				_PictureBox197 = value;
-				if (_PictureBox197 != null) { }
 			}
 		}
 
@@ -836,11 +700,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox198 != null)
-				{
-				}
 				_PictureBox198 = value;
-				if (_PictureBox198 != null) { }
 			}
 		}
 
@@ -851,11 +711,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox199 != null)
-				{
-				}
 				_PictureBox199 = value;
-				if (_PictureBox199 != null) { }
 			}
 		}
 
@@ -866,11 +722,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox200 != null)
-				{
-				}
 				_PictureBox200 = value;
-				if (_PictureBox200 != null) { }
 			}
 		}
 
@@ -881,11 +733,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox201 != null)
-				{
-				}
 				_PictureBox201 = value;
-				if (_PictureBox201 != null) { }
 			}
 		}
 
@@ -896,11 +744,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox202 != null)
-				{
-				}
 				_PictureBox202 = value;
-				if (_PictureBox202 != null) { }
 			}
 		}
 
@@ -911,11 +755,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox203 != null)
-				{
-				}
 				_PictureBox203 = value;
-				if (_PictureBox203 != null) { }
 			}
 		}
 
@@ -926,11 +766,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox204 != null)
-				{
-				}
 				_PictureBox204 = value;
-				if (_PictureBox204 != null) { }
 			}
 		}
 
@@ -941,11 +777,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox205 != null)
-				{
-				}
 				_PictureBox205 = value;
-				if (_PictureBox205 != null) { }
 			}
 		}
 
@@ -956,11 +788,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox206 != null)
-				{
-				}
 				_PictureBox206 = value;
-				if (_PictureBox206 != null) { }
 			}
 		}
 
@@ -971,11 +799,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox207 != null)
-				{
-				}
 				_PictureBox207 = value;
-				if (_PictureBox207 != null) { }
 			}
 		}
 
@@ -986,11 +810,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox208 != null)
-				{
-				}
 				_PictureBox208 = value;
-				if (_PictureBox208 != null) { }
 			}
 		}
 
@@ -1001,11 +821,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox209 != null)
-				{
-				}
 				_PictureBox209 = value;
-				if (_PictureBox209 != null) { }
 			}
 		}
 
@@ -1016,11 +832,7 @@ namespace LPTPortINPOUT
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (_PictureBox210 != null)
-				{
-				}
 				_PictureBox210 = value;
-				if (_PictureBox210 != null) { }
 			}
 		}
 	}
