@@ -393,19 +393,14 @@ namespace LPTPortINPOUT {
         private static extern void Out(int address, int value);
 
         /// <summary>
-        /// Conversion.Val parses the "&amp;H" prefix as hex, so "&amp;H379" becomes 889. The
-        /// Str/Val round trip only turns the result into a double.
+        /// Conversion.Val parses the "&amp;H" prefix as hex, so "&amp;H379" becomes 889.
         /// </summary>
         private double Read(string sPort) {
-            double arg = Conversion.Val(sPort);
-            double sReadVal = Conversion.Val(Conversion.Str(Inp((int)System.Math.Round(arg))));
-            return sReadVal;
+            return Inp((int)Math.Round(Conversion.Val(sPort)));
         }
 
         private void Write(string sPort, double dWaarde) {
-            double arg2 = Conversion.Val(sPort);
-            double arg = Conversion.Val(dWaarde);
-            Out((int)System.Math.Round(arg2), (int)System.Math.Round(arg));
+            Out((int)Math.Round(Conversion.Val(sPort)), (int)Math.Round(dWaarde));
         }
 
         #endregion
@@ -455,10 +450,9 @@ namespace LPTPortINPOUT {
         /// </summary>
         private string Dec2Bin(long DecNum) {
 
-            long argnum = DecNum;
-            if (argnum > 1) {
+            if (DecNum > 1) {
                 return Dec2Bin(DecNum / 2) + (DecNum & 1);
-            } else if (argnum > 0) {
+            } else if (DecNum > 0) {
                     return "1";
             } else {
                 return "0";
@@ -542,9 +536,9 @@ namespace LPTPortINPOUT {
 
         /// <summary>
         /// Conversion.Str puts a leading space before positive numbers. Val in VerwerkReadFromPorts
-        /// ignores it. This always returns null.
+        /// ignores it.
         /// </summary>
-        private object ReadFromPorts() {
+        private void ReadFromPorts() {
             //read from port 1
             if (LPT1)
                 dReadoutLPT1 = Conversion.Str(Read("&H379"));
@@ -554,7 +548,6 @@ namespace LPTPortINPOUT {
             //read from port 3
             if (LPT3)
                 dReadoutLPT3 = Conversion.Str(Read("&H3BD"));
-            return null;
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace LPTPortINPOUT
 			// touched. The null check covers a form whose components container was never created.
 			if (disposing)
 			{
-				if ((components != null))
+				if (components != null)
 				{
 					// Under Mono, a tray icon that is still shown when it is disposed keeps the
 					// program from exiting.
