@@ -117,7 +117,7 @@ namespace LPTPortINPOUT {
         /// Setting Checked raises ckbActive_CheckedChanged only when the value changes, and that
         /// handler writes back the same flag.
         /// </summary>
-        private void dudPort1_SelectedItemChanged(object eventSender, EventArgs eventArgs) {
+        private void dudPort_SelectedItemChanged(object eventSender, EventArgs eventArgs) {
             //enable or disable active checkbox based on LPT selection
             if (dudPort.SelectedIndex == 0) {
                 if (LPT1) 
@@ -251,7 +251,7 @@ namespace LPTPortINPOUT {
             r.Close();
 
             // show the restored activation of the port the selector shows
-            dudPort1_SelectedItemChanged(dudPort, EventArgs.Empty);
+            dudPort_SelectedItemChanged(dudPort, EventArgs.Empty);
         }
         /// <summary>
         /// Entries go into indexes 1 to 40, one for each of 5 columns times 8 rows, and index 0

@@ -135,13 +135,13 @@ namespace LPTPortINPOUT
 			set
 			{
 				// The detach and attach lines here must name the same method,
-				// dudPort1_SelectedItemChanged. Otherwise the removal matches nothing and the
+				// dudPort_SelectedItemChanged. Otherwise the removal matches nothing and the
 				// handler stays on the old control.
 				if (_dudPort != null)
-					_dudPort.SelectedItemChanged -= new EventHandler(dudPort1_SelectedItemChanged);
+					_dudPort.SelectedItemChanged -= new EventHandler(dudPort_SelectedItemChanged);
 				_dudPort = value;
 				if (_dudPort != null)
-					_dudPort.SelectedItemChanged += new EventHandler(dudPort1_SelectedItemChanged);
+					_dudPort.SelectedItemChanged += new EventHandler(dudPort_SelectedItemChanged);
 			}
 		}
 		
