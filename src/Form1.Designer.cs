@@ -16,7 +16,7 @@ namespace LPTPortINPOUT
 		private bool aLPT1Filled, aLPT2Filled, aLPT3Filled;
 		private string[] aLPT1, aLPT2, aLPT3;
 		private string sActive;
-		private string dReadoutLPT1, dReadoutLPT2, dReadoutLPT3;
+		private string sReadoutLPT1, sReadoutLPT2, sReadoutLPT3;
 
 		private System.Windows.Forms.NotifyIcon _NotifyIcon1;
 		private System.Windows.Forms.TabControl _TabControl1;

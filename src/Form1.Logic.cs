@@ -524,14 +524,14 @@ namespace LPTPortINPOUT {
         /// The same row pattern goes to every active port. Reads use the next address up, for
         /// example &amp;H378 for writing and &amp;H379 for reading.
         /// </summary>
-        private void WriteToVarPort(double sSendVal) {
+        private void WriteToVarPort(double dSendVal) {
             //define for Variable Port
             if (LPT1)
-                Write("&H378", sSendVal);
+                Write("&H378", dSendVal);
             if (LPT2)
-                Write("&H278", sSendVal);
+                Write("&H278", dSendVal);
             if (LPT3)
-                Write("&H3BC", sSendVal);
+                Write("&H3BC", dSendVal);
         }
 
         /// <summary>
@@ -541,13 +541,13 @@ namespace LPTPortINPOUT {
         private void ReadFromPorts() {
             //read from port 1
             if (LPT1)
-                dReadoutLPT1 = Conversion.Str(Read("&H379"));
+                sReadoutLPT1 = Conversion.Str(Read("&H379"));
             //read from port 2
             if (LPT2)
-                dReadoutLPT2 = Conversion.Str(Read("&H279"));
+                sReadoutLPT2 = Conversion.Str(Read("&H279"));
             //read from port 3
             if (LPT3)
-                dReadoutLPT3 = Conversion.Str(Read("&H3BD"));
+                sReadoutLPT3 = Conversion.Str(Read("&H3BD"));
         }
 
         /// <summary>
@@ -565,14 +565,14 @@ namespace LPTPortINPOUT {
             if (LPT1) {
                 // The Substring offsets below depend on this being exactly 8 characters. BinAddNul
                 // only pads, so a value above 255 would shift every position.
-                dReadoutLPT1 = BinAddNul(Dec2Bin((long)Conversion.Val(dReadoutLPT1)));
+                sReadoutLPT1 = BinAddNul(Dec2Bin((long)Conversion.Val(sReadoutLPT1)));
                 //determine status of BIT 6 and write to array
-                sBit = dReadoutLPT1.Substring(1, 1);
+                sBit = sReadoutLPT1.Substring(1, 1);
                 ProcessReadouts("1", "5", iInBit.ToString(), sBit);
 
 
                 //determine status of BIT 7 and write to array
-                sBit = dReadoutLPT1.Substring(0, 1);
+                sBit = sReadoutLPT1.Substring(0, 1);
                 // Bit 7 is the Busy line, which the parallel port hardware inverts. Flipping it
                 // here makes "1" mean the same for every column.
                 if (sBit == "1")
@@ -581,59 +581,59 @@ namespace LPTPortINPOUT {
                     sBit = "1";
                 ProcessReadouts("1", "4", iInBit.ToString(), sBit);
                 //determine status of BIT 5 and write to array
-                sBit = dReadoutLPT1.Substring(2, 1);
+                sBit = sReadoutLPT1.Substring(2, 1);
                 ProcessReadouts("1", "3", iInBit.ToString(), sBit);
                 //determine status of BIT 4 and write to array
-                sBit = dReadoutLPT1.Substring(3, 1);
+                sBit = sReadoutLPT1.Substring(3, 1);
                 ProcessReadouts("1", "2", iInBit.ToString(), sBit);
                 //determine status of BIT 3 and write to array
-                sBit = dReadoutLPT1.Substring(4, 1);
+                sBit = sReadoutLPT1.Substring(4, 1);
                 ProcessReadouts("1", "1", iInBit.ToString(), sBit);
             }
 
             if (LPT2) {
-                dReadoutLPT2 = BinAddNul(Dec2Bin((long)Conversion.Val(dReadoutLPT2)));
+                sReadoutLPT2 = BinAddNul(Dec2Bin((long)Conversion.Val(sReadoutLPT2)));
                 //determine status of BIT 6 and write to array
-                sBit = dReadoutLPT2.Substring(1, 1);
+                sBit = sReadoutLPT2.Substring(1, 1);
                 ProcessReadouts("2", "5", iInBit.ToString(), sBit);
                 //determine status of BIT 7 and write to array
-                sBit = dReadoutLPT2.Substring(0, 1);
+                sBit = sReadoutLPT2.Substring(0, 1);
                 if (sBit == "1")
                     sBit = "0";
                 else
                     sBit = "1";
                 ProcessReadouts("2", "4", iInBit.ToString(), sBit);
                 //determine status of BIT 5 and write to array
-                sBit = dReadoutLPT2.Substring(2, 1);
+                sBit = sReadoutLPT2.Substring(2, 1);
                 ProcessReadouts("2", "3", iInBit.ToString(), sBit);
                 //determine status of BIT 4 and write to array
-                sBit = dReadoutLPT2.Substring(3, 1);
+                sBit = sReadoutLPT2.Substring(3, 1);
                 ProcessReadouts("2", "2", iInBit.ToString(), sBit);
                 //determine status of BIT 3 and write to array
-                sBit = dReadoutLPT2.Substring(4, 1);
+                sBit = sReadoutLPT2.Substring(4, 1);
                 ProcessReadouts("2", "1", iInBit.ToString(), sBit);
             }
 
             if (LPT3) {
-                dReadoutLPT3 = BinAddNul(Dec2Bin((long)Conversion.Val(dReadoutLPT3)));
+                sReadoutLPT3 = BinAddNul(Dec2Bin((long)Conversion.Val(sReadoutLPT3)));
                 //determine status of BIT 6 and write to array
-                sBit = dReadoutLPT3.Substring(1, 1);
+                sBit = sReadoutLPT3.Substring(1, 1);
                 ProcessReadouts("3", "5", iInBit.ToString(), sBit);
                 //determine status of BIT 7 and write to array
-                sBit = dReadoutLPT3.Substring(0, 1);
+                sBit = sReadoutLPT3.Substring(0, 1);
                 if (sBit == "1")
                     sBit = "0";
                 else
                     sBit = "1";
                 ProcessReadouts("3", "4", iInBit.ToString(), sBit);
                 //determine status of BIT 5 and write to array
-                sBit = dReadoutLPT3.Substring(2, 1);
+                sBit = sReadoutLPT3.Substring(2, 1);
                 ProcessReadouts("3", "3", iInBit.ToString(), sBit);
                 //determine status of BIT 4 and write to array
-                sBit = dReadoutLPT3.Substring(3, 1);
+                sBit = sReadoutLPT3.Substring(3, 1);
                 ProcessReadouts("3", "2", iInBit.ToString(), sBit);
                 //determine status of BIT 3 and write to array
-                sBit = dReadoutLPT3.Substring(4, 1);
+                sBit = sReadoutLPT3.Substring(4, 1);
                 ProcessReadouts("3", "1", iInBit.ToString(), sBit);
             }
 
